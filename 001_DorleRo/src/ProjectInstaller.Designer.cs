@@ -45,7 +45,7 @@ namespace DorleRo
             // 
             // svcinstDorleRo
             // 
-            this.svcinstDorleRo.ServiceName = "DorleRo";
+            this.svcinstDorleRo.ServiceName = "Syletro Sales Report";
             this.svcinstDorleRo.StartType = System.ServiceProcess.ServiceStartMode.Automatic;
             // 
             // ProjectInstaller

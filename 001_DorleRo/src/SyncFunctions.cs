@@ -13,9 +13,10 @@ namespace DorleRo
     class SyncFunctions
     {
         /// <summary>
-        /// All three endpoints are resolved relative to this base address.
+        /// All three endpoints are resolved relative to this base address, read from the apiAddress
+        /// setting.
         /// </summary>
-        private static string apiAddress = "https://sync.example/api/v1/salesReport/";
+        private static string apiAddress = DorleRo.Properties.Settings.Default.apiAddress;
         /// <summary>
         /// Each loop below runs while retry &lt; MAX_RETRY, so there are at most three attempts and
         /// the retry &gt; MAX_RETRY rethrows never fire.
@@ -304,6 +305,7 @@ namespace DorleRo
                 {
                     discount = Convert.ToDecimal(normalTaxTable.Rows[0]["Discount"]);
                     tax = Convert.ToDecimal(normalTaxTable.Rows[0]["Tax"]);
+                    netSales = Convert.ToDecimal(normalTaxTable.Rows[0]["NetSales"]);
                 }
 
 

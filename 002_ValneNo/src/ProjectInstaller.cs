@@ -41,7 +41,7 @@ namespace ValneNo
             };
             this.svcinstValneNo = new ServiceInstaller()
             {
-                ServiceName = "ValneNo",
+                ServiceName = "Syletro Inventory Server",
                 StartType = ServiceStartMode.Automatic
             };
 

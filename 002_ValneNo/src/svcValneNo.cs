@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -205,6 +206,25 @@ namespace ValneNo
             {
                 XmlDocument xDocRequest = new XmlDocument();
                 xDocRequest.Load(context.Request.InputStream);
+
+                XmlDocument xDoc = new XmlDocument();
+                XmlNode docNode = xDoc.CreateXmlDeclaration("1.0", "UTF-8", null);
+                xDoc.AppendChild(docNode);
+                XmlElement Response = xDoc.CreateElement("SyletroInventoryAPIResponse");
+                xDoc.AppendChild(Response);
+                XmlElement employees = xDoc.CreateElement("Employees");
+                Response.AppendChild(employees);
+
+                using (DataTable employees_table = new DataTable())
+                {
+                    using (SqlDataAdapter sda = new SqlDataAdapter("SELECT EmployeeIDN, FirstName, LastName FROM tEmployee;", JKConn))
+                    {
+                        sda.Fill(employees_table);
+                        tableToXmlElement(employees_table, xDoc, employees, "Employee");
+
+                        writeResponse(xDoc, context);
+                    }
+                }
             }
             catch { }
 
@@ -212,6 +232,13 @@ namespace ValneNo
 
         //processPriceChange
         private void processPriceChange(HttpListenerContext context)
+        {
+            processItemChange(context, "Price");
+        }
+
+        //processItemChange
+        //Sets the given rItem column of each requested Item from its ItemIDN and the element of that name.
+        private void processItemChange(HttpListenerContext context, string column)
         {
             try
             {
@@ -226,9 +253,15 @@ namespace ValneNo
                 xDoc.AppendChild(Response);
                 
 
-                foreach(XmlNode node in xDocRequest.SelectNodes(".//Items.//Item"))
+                JKConn.Open();
+                foreach(XmlNode node in xDocRequest.SelectNodes(".//Items//Item"))
                 {
+                    SqlCommand update_cmd = new SqlCommand("UPDATE rItem SET " + column + " = @Value WHERE ItemIDN = @ItemIDN;", JKConn);
+                    update_cmd.Parameters.AddWithValue("Value", Convert.ToDecimal(node.SelectSingleNode(column).InnerText, CultureInfo.InvariantCulture));
+                    update_cmd.Parameters.AddWithValue("ItemIDN", Convert.ToInt32(node.SelectSingleNode("ItemIDN").InnerText));
+                    update_cmd.ExecuteNonQuery();
                 }
+                JKConn.Close();
 
 
                 //Encode the document for the response.
@@ -244,7 +277,10 @@ namespace ValneNo
                 }
             }
             catch { }
-            finally { }
+            finally
+            {
+                JKConn.Close();
+            }
         }
 
         //processLogIn
@@ -266,7 +302,23 @@ namespace ValneNo
                 xDoc.AppendChild(docNode);
                 XmlElement Response = xDoc.CreateElement("SyletroInventoryAPIResponse");
                 xDoc.AppendChild(Response);
-                
+
+                using (DataTable employee_table = new DataTable())
+                {
+                    using (SqlDataAdapter sda = new SqlDataAdapter("SELECT EmployeeIDN, FirstName, LastName FROM tEmployee WHERE EmployeeIDN = @EmployeeIDN AND Password = @EmployeePass;", JKConn))
+                    {
+                        sda.SelectCommand.Parameters.AddWithValue("EmployeeIDN", EmployeeIDN);
+                        sda.SelectCommand.Parameters.AddWithValue("EmployeePass", EmployeePass);
+                        sda.Fill(employee_table);
+                        if (employee_table.Rows.Count == 0)
+                        {
+                            logWriteLine("LOGIN FAILED");
+                        }
+                        tableToXmlElement(employee_table, xDoc, Response, "Employee");
+                    }
+                }
+
+                writeResponse(xDoc, context);
             }
             catch
             {
@@ -280,7 +332,7 @@ namespace ValneNo
         //processInventoryChange
         private void processInventoryChange(HttpListenerContext context)
         {
-
+            processItemChange(context, "OnHand");
         }
 
         //tableToXmlElement

@@ -32,7 +32,7 @@ namespace AlteRia
             //BASE Directory for the file
             baseDirectory = @"C:\SYLETRO SYNC";
 
-            baseAPIAddress = "https://service.example/api/v1/";
+            baseAPIAddress = Properties.Settings.Default.baseAPIAddress;
 
             tsslDict = new Dictionary<string, ToolStripStatusLabel>();
             tsslDict.Add("Syletro Giftcard Sync", tsslGiftcardStatus);
@@ -74,6 +74,23 @@ namespace AlteRia
 
         private void btnRegisterLocation_Click(object sender, EventArgs e)
         {
+            XmlDocument postResponse = postLocationRequest("registerLocation.php");
+
+            string apiKey;
+
+            XmlElement xmlDOM = postResponse.DocumentElement;
+
+            apiKey = xmlDOM.SelectSingleNode(".//APIKey").InnerText;
+
+            tbxAPIKey.Text = apiKey;
+
+            tbxAPIKey.Text = postResponse.OuterXml;
+            tbxAPIKey.AppendText(apiKey);
+        }
+
+        //Posts the location's request to the head office page and returns the answer.
+        private XmlDocument postLocationRequest(string page)
+        {
             string masterID = "SYLETRO";
             string masterPASS = tbxMasterPass.Text;
             string location = tbxLocation.Text;
@@ -105,7 +122,7 @@ namespace AlteRia
 
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
-            HttpWebRequest tmpReq = (HttpWebRequest)WebRequest.Create(baseAPIAddress + "registerLocation.php");
+            HttpWebRequest tmpReq = (HttpWebRequest)WebRequest.Create(baseAPIAddress + page);
 
             tmpReq.ContentType = "application/xml";
             tmpReq.Method = "POST";
@@ -121,24 +138,12 @@ namespace AlteRia
             if (response.StatusCode == HttpStatusCode.OK)
             {
                 postResponse.Load(streamResponse);
-
-                string apiKey;
-
-                XmlElement xmlDOM = postResponse.DocumentElement;
-
-                apiKey = xmlDOM.SelectSingleNode(".//APIKey").InnerText;
-
-                location = xmlDOM.SelectSingleNode(".//location").InnerText;
-
-                tbxAPIKey.Text = apiKey;
-
-                tbxAPIKey.Text = postResponse.OuterXml;
-                tbxAPIKey.AppendText(apiKey);
             }
             else
             {
                 throw new Exception("Remote Server unreachable");
             }
+            return postResponse;
         }
 
         private void tmrUpdateTSSL_Tick(object sender, EventArgs e)
@@ -237,7 +242,7 @@ namespace AlteRia
 
         private void btnCheckLocationRegistration_Click(object sender, EventArgs e)
         {
-            MessageBox.Show("NO");
+            MessageBox.Show(postLocationRequest("checkLocationRegistration.php").DocumentElement.SelectSingleNode(".//registered").InnerText);
         }
 
         private void btnInstallGiftcardSync_Click(object sender, EventArgs e)
@@ -340,7 +345,7 @@ namespace AlteRia
 
         private void btnUninstallDDNS_Click(object sender, EventArgs e)
         {
-
+            uninstallService("DDNS Service");
         }
 
         private void btnUninstallStockUpdaterService_Click(object sender, EventArgs e)

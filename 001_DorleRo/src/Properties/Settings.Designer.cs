@@ -33,5 +33,14 @@ namespace DorleRo.Properties {
                 return ((string)(this["changeLog"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://sync.example/api/v1/salesReport/")]
+        public string apiAddress {
+            get {
+                return ((string)(this["apiAddress"]));
+            }
+        }
     }
 }
