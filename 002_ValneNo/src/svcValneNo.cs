@@ -261,7 +261,6 @@ namespace ValneNo
                     update_cmd.Parameters.AddWithValue("ItemIDN", Convert.ToInt32(node.SelectSingleNode("ItemIDN").InnerText));
                     update_cmd.ExecuteNonQuery();
                 }
-                JKConn.Close();
 
 
                 //Encode the document for the response.
@@ -302,7 +301,7 @@ namespace ValneNo
                 xDoc.AppendChild(docNode);
                 XmlElement Response = xDoc.CreateElement("SyletroInventoryAPIResponse");
                 xDoc.AppendChild(Response);
-
+                
                 using (DataTable employee_table = new DataTable())
                 {
                     using (SqlDataAdapter sda = new SqlDataAdapter("SELECT EmployeeIDN, FirstName, LastName FROM tEmployee WHERE EmployeeIDN = @EmployeeIDN AND Password = @EmployeePass;", JKConn))

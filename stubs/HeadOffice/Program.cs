@@ -4,7 +4,6 @@
 // is sent under <data folder>/<franchise>/<location>/: APIKey.txt, salesReports/<yyyy-MM-dd>.xml and
 // confirmSync.xml.
 //   dotnet HeadOffice.dll <port> <data folder> <master ID> <master pass>
-using System.Globalization;
 using System.Net;
 using System.Text;
 using System.Xml;
@@ -26,14 +25,14 @@ while (true)
         var request = new XmlDocument();
         request.Load(context.Request.InputStream);
         answer = Handle(context.Request.Url.AbsolutePath, request.DocumentElement);
+        if (answer == null)
+            context.Response.StatusCode = 401;
     }
     catch (Exception e)
     {
         Console.WriteLine(e.Message);
         context.Response.StatusCode = 400;
     }
-    if (answer == null && context.Response.StatusCode == 200)
-        context.Response.StatusCode = 401;
     var body = Encoding.UTF8.GetBytes(answer ?? "");
     context.Response.ContentType = "application/xml";
     context.Response.OutputStream.Write(body);
@@ -59,8 +58,9 @@ string Handle(string path, XmlElement request)
         case "/api/v1/checkLocationRegistration.php":
             return Response("SyletroAPIResponse", ("registered", File.Exists(keyFile) ? "YES" : "NO"));
         case "/api/v1/salesReport/getMissingSalesDatas.php":
+            // The service sends syncStartDate in its culture's format, which is this machine's.
             var missing = new StringBuilder("<DorleRoAPIResponse><missingDates>");
-            for (var day = DateTime.Parse(Text("syncStartDate"), CultureInfo.InvariantCulture).Date; day < DateTime.Today; day = day.AddDays(1))
+            for (var day = DateTime.Parse(Text("syncStartDate")).Date; day < DateTime.Today; day = day.AddDays(1))
                 if (!File.Exists(Path.Combine(reports, day.ToString("yyyy-MM-dd") + ".xml")))
                     missing.Append("<date>" + day.ToString("yyyy-MM-dd") + "</date>");
             return missing.Append("</missingDates></DorleRoAPIResponse>").ToString();

@@ -118,6 +118,17 @@ namespace Syletro.Tests
         }
 
         [Fact]
+        public void UninstallOnTheDdnsTabUninstallsItsService()
+        {
+            WithForm(form =>
+            {
+                var messages = ClickAnswering(form, "btnUninstallDDNS_Click", DialogResult.OK);
+                Assert.Contains("Syletro DDNS Service.exe", Assert.Single(messages));
+                Assert.True(Directory.Exists(Path.Combine(BaseDirectory, "DDNS Service", "Log")));
+            });
+        }
+
+        [Fact]
         public void StockUploaderConfigIsWrittenOnlyWithEveryField()
         {
             WithForm(form =>
