@@ -74,7 +74,7 @@ namespace Syletro.Tests
         public static void StopService(Process service)
         {
             Process.Start("kill", "-TERM " + service.Id).WaitForExit();
-            Assert(service.WaitForExit(30000), "the service did not stop");
+            Xunit.Assert.True(service.WaitForExit(30000), "the service did not stop");
         }
 
         public static string Log(string folder)
@@ -90,14 +90,6 @@ namespace Syletro.Tests
                 Thread.Sleep(100);
             }
             return Log(folder);
-        }
-
-        static void Assert(bool condition, string message)
-        {
-            if (!condition)
-            {
-                throw new Exception(message);
-            }
         }
 
         // Runs a test on a thread of its own with AlteRia's form shown, pointed at the head office
