@@ -113,21 +113,7 @@ namespace DorleRo
                 string requestXML = doc.OuterXml;
 
 
-                //Define Request
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(apiAddress + "setSalesReports.php");
-                request.ContentType = "application/xml";
-                request.Method = "POST";
-                // 5000 ms covers both getting the request stream and getting the response.
-                request.Timeout = 5000;
-
                 byte[] requestBytes = Encoding.UTF8.GetBytes(requestXML);
-
-                // The body is written once, before the retry loop. Later attempts reuse the same
-                // request object.
-                Stream reqStream = request.GetRequestStream();
-
-
-                reqStream.Write(requestBytes, 0, requestBytes.Length);
 
                 //handle response
                 XmlDocument responseXmlDoc = new XmlDocument();
@@ -136,6 +122,16 @@ namespace DorleRo
                 {
                     try
                     {
+                        //Define Request, anew for each attempt
+                        HttpWebRequest request = (HttpWebRequest)WebRequest.Create(apiAddress + "setSalesReports.php");
+                        request.ContentType = "application/xml";
+                        request.Method = "POST";
+                        // 5000 ms covers both getting the request stream and getting the response.
+                        request.Timeout = 5000;
+
+                        Stream reqStream = request.GetRequestStream();
+                        reqStream.Write(requestBytes, 0, requestBytes.Length);
+
                         // A failed GetResponse raises WebException, and that is the path the retry
                         // counter normally takes.
                         HttpWebResponse resp = (HttpWebResponse)request.GetResponse();
@@ -388,18 +384,7 @@ namespace DorleRo
 
                 string requestXML = doc.OuterXml;
 
-                //Define Request
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(apiAddress + "getMissingSalesDatas.php");
-                request.ContentType = "application/xml";
-                request.Method = "POST";
-                request.Timeout = 5000;
-
                 byte[] requestBytes = Encoding.UTF8.GetBytes(requestXML);
-
-                Stream reqStream = request.GetRequestStream();
-
-
-                reqStream.Write(requestBytes, 0, requestBytes.Length);
 
                 //handle response
                 XmlDocument responseXmlDoc = new XmlDocument();
@@ -407,6 +392,15 @@ namespace DorleRo
                 while (retry < MAX_RETRY) {
                     try
                         {
+                            //Define Request, anew for each attempt
+                            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(apiAddress + "getMissingSalesDatas.php");
+                            request.ContentType = "application/xml";
+                            request.Method = "POST";
+                            request.Timeout = 5000;
+
+                            Stream reqStream = request.GetRequestStream();
+                            reqStream.Write(requestBytes, 0, requestBytes.Length);
+
                             HttpWebResponse resp = (HttpWebResponse)request.GetResponse();
                             Stream respStream = resp.GetResponseStream();
                             if (resp.StatusCode == HttpStatusCode.OK)
@@ -494,7 +488,7 @@ namespace DorleRo
         public static void remoteUploadConfirm(SqlConnection conn, string franchiseName, string location, string pass, StreamWriter logSW)
         {
             //grab custom payment type names from database
-            SqlCommand query_cmd = new SqlCommand("SELECT TOP 1 PrefKey, PrefValue FROM[JKRTDB].[dbo].sPreference WHERE PrefKey Like 'CustomPaymentTypeName%' AND PrefValue NOT LIKE '%Custom%' ORDER BY ModifyDate", conn);
+            SqlCommand query_cmd = new SqlCommand("SELECT PrefKey, PrefValue FROM[JKRTDB].[dbo].sPreference WHERE PrefKey Like 'CustomPaymentTypeName%' AND PrefValue NOT LIKE '%Custom%' ORDER BY ModifyDate", conn);
             DataTable table = new DataTable();
             SqlDataAdapter da = new SqlDataAdapter(query_cmd);
             da.Fill(table);
@@ -566,18 +560,7 @@ namespace DorleRo
 
                 string requestXML = doc.OuterXml;
 
-                //Define Request
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(apiAddress + "confirmSync.php");
-                request.ContentType = "application/xml";
-                request.Method = "POST";
-                request.Timeout = 5000;
-
                 byte[] requestBytes = Encoding.UTF8.GetBytes(requestXML);
-
-                Stream reqStream = request.GetRequestStream();
-
-
-                reqStream.Write(requestBytes, 0, requestBytes.Length);
 
                 //handle response
                 XmlDocument responseXmlDoc = new XmlDocument();
@@ -585,6 +568,15 @@ namespace DorleRo
                 while (retry < MAX_RETRY) {
                     try
                         {
+                        //Define Request, anew for each attempt
+                        HttpWebRequest request = (HttpWebRequest)WebRequest.Create(apiAddress + "confirmSync.php");
+                        request.ContentType = "application/xml";
+                        request.Method = "POST";
+                        request.Timeout = 5000;
+
+                        Stream reqStream = request.GetRequestStream();
+                        reqStream.Write(requestBytes, 0, requestBytes.Length);
+
                         HttpWebResponse resp = (HttpWebResponse)request.GetResponse();
                             Stream respStream = resp.GetResponseStream();
                             if (resp.StatusCode == HttpStatusCode.OK)

@@ -173,6 +173,8 @@ namespace DorleRo
             // Disabled so a long sp_updatestats run cannot overlap another tick. It is re-armed
             // below whether the run succeeds or fails.
             maintenanceTimer.Enabled = false;
+            // A connection of its own, so a sync running on the other timer keeps the shared one.
+            SqlConnection JKConn = null;
 
             try
             {
@@ -214,24 +216,25 @@ namespace DorleRo
                     logSW.WriteLine(" +Sp update stats unsuccessfull");
                 }
             }
-           
+            finally
+            {
+                //reset timer (repeat daily at 1am)
+                double timetotomorrow = (DateTime.Today.AddDays(1).AddHours(1) - DateTime.Now).TotalMilliseconds;
 
-            //reset timer (repeat daily at 1am)
-            double timetotomorrow = (DateTime.Today.AddDays(1).AddHours(1) - DateTime.Now).TotalMilliseconds;
-
-            maintenanceTimer.Interval = timetotomorrow;
-            maintenanceTimer.Enabled = true;
+                maintenanceTimer.Interval = timetotomorrow;
+                maintenanceTimer.Enabled = true;
+            }
         }
 
         private static void SyncTask()
         {
-            // Disabled first so ticks cannot stack up while a sync is running. The last line
-            // re-enables it.
-            syncTimer.Enabled = false;
             StreamWriter logSW;
             // Opened in append mode on today's file. A sync that crosses midnight keeps writing to
             // the previous day's file.
             logSW = new StreamWriter(Path.Combine(logFilePath, DateTime.Now.ToString("yyyyMMdd") + ".txt"), true);
+            // Disabled once the log is open, so a failed open leaves the timer running, and ticks
+            // cannot stack up while a sync is running. The last line re-enables it.
+            syncTimer.Enabled = false;
 
             try
             {

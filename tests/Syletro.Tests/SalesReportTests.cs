@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using System.Net;
 using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
 using System.Xml;
 using DorleRo;
 using Xunit;
@@ -92,12 +95,77 @@ namespace Syletro.Tests
             Assert.Contains(" +Sp update stats ran successfully", Log(Bin));
         }
 
+        static object Run(string method, object service = null)
+        {
+            try
+            {
+                return typeof(svcDorleRo).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance).Invoke(service, null);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        // The log held open, as a running sync holds it, or as maintenance holds it while it writes.
+        [Fact]
+        public void TimersStayArmedWhenTheLogIsHeldSoStopEnds()
+        {
+            var service = new svcDorleRo();
+            var syncTimer = (System.Timers.Timer)typeof(svcDorleRo).GetField("syncTimer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var maintenanceTimer = (System.Timers.Timer)typeof(svcDorleRo).GetField("maintenanceTimer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Directory.CreateDirectory(Path.Combine(Bin, "log"));
+            syncTimer.Enabled = true;
+            using (new StreamWriter(Path.Combine(Bin, "log", DateTime.Now.ToString("yyyyMMdd") + ".txt"), true))
+            {
+                Assert.Throws<IOException>(() => Run("runMaintenance"));
+                Assert.Throws<IOException>(() => Run("SyncTask"));
+            }
+            Assert.True(maintenanceTimer.Enabled);
+            Assert.True(syncTimer.Enabled);
+            Assert.True(Task.Run(() => Run("OnStop", service)).Wait(10000), "the service did not stop");
+            maintenanceTimer.Enabled = syncTimer.Enabled = false;
+        }
+
+        // The first request is dropped without an answer; the second is answered.
+        [Fact]
+        public void MissingDatesAreAskedForAgainAfterANetworkError()
+        {
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:18481/salesReport/");
+            listener.Start();
+            var bodies = new List<string>();
+            Task.Run(() =>
+            {
+                listener.GetContext().Response.Abort();
+                var context = listener.GetContext();
+                bodies.Add(new StreamReader(context.Request.InputStream).ReadToEnd());
+                var answer = Encoding.UTF8.GetBytes("<DorleRoAPIResponse><missingDates><date>2026-03-01</date></missingDates></DorleRoAPIResponse>");
+                context.Response.OutputStream.Write(answer, 0, answer.Length);
+                context.Response.Close();
+            });
+            FieldInfo apiAddress = typeof(SyncFunctions).GetField("apiAddress", BindingFlags.NonPublic | BindingFlags.Static);
+            object setting = apiAddress.GetValue(null);
+            apiAddress.SetValue(null, "http://127.0.0.1:18481/salesReport/");
+            try
+            {
+                var dates = SyncFunctions.getMissingSalesDates("Franchise", "Main Street", "key", new DateTime(2026, 3, 1), new StreamWriter(new MemoryStream()));
+                Assert.Equal(new[] { "2026-03-01" }, dates);
+                Assert.Contains("<franchiseName>Franchise</franchiseName>", Assert.Single(bodies));
+            }
+            finally
+            {
+                apiAddress.SetValue(null, setting);
+                listener.Close();
+            }
+        }
+
         [Fact]
         public void SyncSendsEachMissingDayAndConfirms()
         {
             DateTime today = DateTime.Today;
             Pos("DELETE FROM qtActivePayment; DELETE FROM qtActiveInvoice; DELETE FROM sPreference;" + Sales(today.AddDays(-3), "1") + Sales(today.AddDays(-1), "2") + Sales(today, "3") +
-                "INSERT INTO sPreference VALUES ('CustomPaymentTypeName1', 'House Account', '2026-01-01 00:00:00'), ('CustomPaymentTypeName2', 'Custom 2', '2025-01-01 00:00:00');");
+                "INSERT INTO sPreference VALUES ('CustomPaymentTypeName1', 'House Account', '2026-01-01 00:00:00'), ('CustomPaymentTypeName2', 'Custom 2', '2025-01-01 00:00:00'), ('CustomPaymentTypeName3', 'Gift Voucher', '2025-06-01 00:00:00');");
             string folder = ServiceFolder(Exe);
             string config = Config("true", today.AddDays(-3).ToString("yyyy-MM-dd"));
             File.WriteAllText(Path.Combine(folder, "config.xml"), config);
@@ -123,6 +191,8 @@ namespace Syletro.Tests
             Assert.Equal(0m, decimal.Parse(doc.SelectSingleNode("/salesData/netSales").InnerText));
             doc.Load(Path.Combine(office, "confirmSync.xml"));
             Assert.Equal("House Account", doc.SelectSingleNode("//custom1Name").InnerText);
+            Assert.Equal("NO NAME", doc.SelectSingleNode("//custom2Name").InnerText);
+            Assert.Equal("Gift Voucher", doc.SelectSingleNode("//custom3Name").InnerText);
             Assert.Equal(DorleRo.Properties.Settings.Default.Version, doc.SelectSingleNode("//syncVersion").InnerText);
 
             service = StartService(folder, Exe);
