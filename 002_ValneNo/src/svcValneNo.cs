@@ -20,7 +20,7 @@ namespace ValneNo
         private SqlConnection JKConn;
         static string configFilePath;
         static string logFilePath;
-        bool logLock;
+        object logLock;
         private IContainer components = null;
 
         public svcValneNo()
@@ -30,7 +30,7 @@ namespace ValneNo
             configFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory,"config.xml");
             logFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log");
 
-            logLock = false;
+            logLock = new object();
         }
 
         protected override void Dispose(bool disposing)
@@ -80,6 +80,7 @@ namespace ValneNo
         protected override void OnStop()
         {
             logWriteLine("[STOP] - " + DateTime.Now.ToString());
+            listener.Close();
         }
 
         //RunServer
@@ -112,16 +113,19 @@ namespace ValneNo
 				case "/getAllInventory":
                     logWriteLine("[REQUEST] - Get All Inventory " + context.Request.RemoteEndPoint.ToString());
                     processGetAllInventory(context);
-                    logWrite("[COMPLETE] - Get All Inventory " + context.Request.RemoteEndPoint.ToString());
+                    logWriteLine("[COMPLETE] - Get All Inventory " + context.Request.RemoteEndPoint.ToString());
                     break;
                 case "/getAllEmployee":
                     logWriteLine("[REQUEST] - Get All Employee " + context.Request.RemoteEndPoint.ToString());
                     processGetAllEmployees(context);
-                    logWrite("[COMPLETE] - Get All Employee " + context.Request.RemoteEndPoint.ToString());
+                    logWriteLine("[COMPLETE] - Get All Employee " + context.Request.RemoteEndPoint.ToString());
                     break;
                 case "/logIn":
 					processLogIn(context);
 					break;
+                default:
+                    writeStatus(HttpStatusCode.NotFound, context);
+                    break;
 			}
 
 		}
@@ -162,6 +166,8 @@ namespace ValneNo
         //This method is the response to the HTTP Listener for streaming the Inventory data.
         private void processGetAllInventory(HttpListenerContext context)
         {
+            //Each request has a connection of its own, since requests are handled at the same time.
+            SqlConnection JKConn = new SqlConnection(this.JKConn.ConnectionString);
             try
             {
                 XmlDocument xDocRequest = new XmlDocument();
@@ -191,6 +197,7 @@ namespace ValneNo
             }
             catch (Exception)
             {
+                writeStatus(HttpStatusCode.InternalServerError, context);
             }
             finally
             {
@@ -202,6 +209,7 @@ namespace ValneNo
         //This method is the response to the HTTP Listener for returning the Employee data.
         private void processGetAllEmployees(HttpListenerContext context)
         {
+            SqlConnection JKConn = new SqlConnection(this.JKConn.ConnectionString);
             try
             {
                 XmlDocument xDocRequest = new XmlDocument();
@@ -226,7 +234,10 @@ namespace ValneNo
                     }
                 }
             }
-            catch { }
+            catch
+            {
+                writeStatus(HttpStatusCode.InternalServerError, context);
+            }
 
         }
 
@@ -240,6 +251,7 @@ namespace ValneNo
         //Sets the given rItem column of each requested Item from its ItemIDN and the element of that name.
         private void processItemChange(HttpListenerContext context, string column)
         {
+            SqlConnection JKConn = new SqlConnection(this.JKConn.ConnectionString);
             try
             {
                 XmlDocument xDocRequest = new XmlDocument();
@@ -275,7 +287,10 @@ namespace ValneNo
                     output.Write(buffer, 0, buffer.Length);
                 }
             }
-            catch { }
+            catch
+            {
+                writeStatus(HttpStatusCode.InternalServerError, context);
+            }
             finally
             {
                 JKConn.Close();
@@ -285,6 +300,7 @@ namespace ValneNo
         //processLogIn
         private void processLogIn(HttpListenerContext context)
         {
+            SqlConnection JKConn = new SqlConnection(this.JKConn.ConnectionString);
             try
             {
                 XmlDocument xDocRequest = new XmlDocument();
@@ -322,6 +338,7 @@ namespace ValneNo
             catch
             {
                 logWriteLine("LOGIN FAILED");
+                writeStatus(HttpStatusCode.InternalServerError, context);
             }
             finally
             {
@@ -375,45 +392,35 @@ namespace ValneNo
             }
         }
 
+        //writeStatus
+        //Answers the client with the status alone.
+        private void writeStatus(HttpStatusCode status, HttpListenerContext context)
+        {
+            context.Response.StatusCode = (int)status;
+            context.Response.Close();
+        }
+
 
         private void logWriteLine(string Message)
         {
-            //Waits if someone else is trying to log
-            while (logLock)
-            {
-                Thread.Sleep(50);
-            }
-            //Lock the file for sharing.
-            logLock = true;
-
+            //Waits if someone else is logging, and locks the file for sharing until this entry is written.
+            lock (logLock)
             using (StreamWriter logFile = new StreamWriter(Path.Combine(logFilePath, DateTime.Now.ToString("yyyyMMdd") + ".txt"), true))
             {
 
                 logFile.WriteLine(Message);
             }
-
-            //Unlock the Log file for writing.
-            logLock = false;
         }
 
         private void logWrite(string Message)
         {
-            //Waits if someone else is trying to log
-            while (logLock)
-            {
-                Thread.Sleep(50);
-            }
-            //Lock the file for sharing.
-            logLock = true;
-
+            //Waits if someone else is logging, and locks the file for sharing until this entry is written.
+            lock (logLock)
             using (StreamWriter logFile = new StreamWriter(Path.Combine(logFilePath, DateTime.Now.ToString("yyyyMMdd") + ".txt"), true))
             {
 
                 logFile.Write(Message);
             }
-
-            //Unlock the Log file for writing.
-            logLock = false;
         }
     }
 }

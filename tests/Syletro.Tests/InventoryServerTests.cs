@@ -1,8 +1,11 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Xml;
 using Xunit;
 using static Syletro.Tests.Harness;
@@ -74,6 +77,33 @@ namespace Syletro.Tests
                 Assert.Equal("Produce", items[0]["Department"].InnerText);
                 Assert.Equal("Dairy", items[1]["Department"].InnerText);
                 Assert.Equal("0002", items[1]["UPC"].InnerText);
+            });
+        }
+
+        [Fact]
+        public void RequestsAtTheSameTimeAreAllAnsweredAndLogged()
+        {
+            WithServer(folder =>
+            {
+                var answers = Enumerable.Range(0, 10).Select(i => Task.Factory.StartNew(() => Post("getAllInventory", "<SyletroInventoryAPIRequest/>"), TaskCreationOptions.LongRunning)).ToList();
+                Assert.All(answers, answer => Assert.Equal(3, answer.Result.SelectNodes("//Item").Count));
+                Assert.Equal(10, Regex.Matches(Log(folder), @"^\[REQUEST\] - Get All Inventory", RegexOptions.Multiline).Count);
+            });
+        }
+
+        static HttpStatusCode Refused(string route, string body)
+        {
+            var e = Assert.Throws<WebException>(() => Post(route, body));
+            return ((HttpWebResponse)e.Response).StatusCode;
+        }
+
+        [Fact]
+        public void RequestsItCannotAnswerAreClosedWithAnErrorStatus()
+        {
+            WithServer(folder =>
+            {
+                Assert.Equal(HttpStatusCode.NotFound, Refused("itemCreate", "<SyletroInventoryAPIRequest/>"));
+                Assert.Equal(HttpStatusCode.InternalServerError, Refused("getAllInventory", ""));
             });
         }
 
