@@ -69,7 +69,8 @@ namespace AlteRia
 
         private void tbxAPIKey_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(tbxAPIKey.Text);
+            if (tbxAPIKey.Text != "")
+                Clipboard.SetText(tbxAPIKey.Text);
         }
 
         private void btnRegisterLocation_Click(object sender, EventArgs e)
@@ -365,7 +366,9 @@ namespace AlteRia
                 System.IO.Directory.CreateDirectory(serviceInstallLoc);
                 System.IO.Directory.CreateDirectory(Path.Combine(serviceInstallLoc, "Log"));
 
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Syletro " + serviceName + ".exe"), Path.Combine(serviceInstallLoc, "Syletro " + serviceName + ".exe"), true);
+                //A service that runs holds its exe, so only a missing one is copied.
+                if (!File.Exists(Path.Combine(serviceInstallLoc, "Syletro " + serviceName + ".exe")))
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Syletro " + serviceName + ".exe"), Path.Combine(serviceInstallLoc, "Syletro " + serviceName + ".exe"), true);
 
                 try
                 {
@@ -437,7 +440,7 @@ namespace AlteRia
             configured.InnerText = "false";
             root.AppendChild(configured);
 
-            using (StreamWriter newTask = new StreamWriter(Path.Combine(serviceInstallLoc, "config.xml"), true))
+            using (StreamWriter newTask = new StreamWriter(Path.Combine(serviceInstallLoc, "config.xml"), false))
             {
                 newTask.WriteLine(newXML.OuterXml);
             }
@@ -493,7 +496,7 @@ namespace AlteRia
             configured.InnerText = "false";
             root.AppendChild(configured);
 
-            using (StreamWriter newTask = new StreamWriter(Path.Combine(serviceInstallLoc, "config.xml"), true))
+            using (StreamWriter newTask = new StreamWriter(Path.Combine(serviceInstallLoc, "config.xml"), false))
             {
                 newTask.WriteLine(newXML.OuterXml);
             }
@@ -545,7 +548,7 @@ namespace AlteRia
             configured.InnerText = "false";
             root.AppendChild(configured);
 
-            using (StreamWriter newTask = new StreamWriter(Path.Combine(serviceInstallLoc, "config.xml"), true))
+            using (StreamWriter newTask = new StreamWriter(Path.Combine(serviceInstallLoc, "config.xml"), false))
             {
                 newTask.WriteLine(newXML.OuterXml);
             }
@@ -607,7 +610,7 @@ namespace AlteRia
             configured.InnerText = "false";
             root.AppendChild(configured);
 
-            using (StreamWriter newTask = new StreamWriter(Path.Combine(serviceInstallLoc, "config.xml"), true))
+            using (StreamWriter newTask = new StreamWriter(Path.Combine(serviceInstallLoc, "config.xml"), false))
             {
                 newTask.WriteLine(newXML.OuterXml);
             }
@@ -659,7 +662,7 @@ namespace AlteRia
                     configured.InnerText = "false";
                     root.AppendChild(configured);
 
-                    using (StreamWriter newTask = new StreamWriter(Path.Combine(serviceInstallLoc, "config.xml"), true))
+                    using (StreamWriter newTask = new StreamWriter(Path.Combine(serviceInstallLoc, "config.xml"), false))
                     {
                         newTask.WriteLine(newXML.OuterXml);
                     }
@@ -900,10 +903,7 @@ namespace AlteRia
                 DialogResult nuke2Confirmation = MessageBox.Show("NUKE SYNCED LOYALTY CONFIRMATION", "CONFIRMATION", MessageBoxButtons.YesNo);
                 if (nuke2Confirmation == DialogResult.Yes)
                 {
-                    if (JKConn == null)
-                    {
-                        JKConn = getSQLConnection(tbxServerAddress.Text);
-                    }
+                    JKConn = getSQLConnection(tbxServerAddress.Text);
                     JKConn.Open();
                     string nukeQuery = "UPDATE JKRTDB.dbo.tCustomer SET BonusAmount = 0, BonusAdjustment = 0;";
                     SqlCommand nukeCMD = new SqlCommand(nukeQuery, JKConn);

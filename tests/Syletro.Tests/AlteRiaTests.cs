@@ -97,6 +97,8 @@ namespace Syletro.Tests
                 Assert.True(File.Exists(Path.Combine(installed, "Syletro Sales Report.exe")));
                 Assert.True(Directory.Exists(Path.Combine(installed, "Log")));
 
+                Control<TextBox>(form, "tbxFranchiseName").Text = "Earlier Franchise";
+                Click(form, "btnGenerateConfigSalesReport_Click");
                 Control<TextBox>(form, "tbxFranchiseName").Text = "Config Franchise";
                 Control<TextBox>(form, "tbxLocation").Text = "Config Location";
                 Control<TextBox>(form, "tbxAPIKey").Text = "config-key";
@@ -114,6 +116,21 @@ namespace Syletro.Tests
                 var service = StartService(folder, "Syletro Sales Report.exe");
                 Assert.True(service.WaitForExit(30000));
                 Assert.Contains("System.Exception: Not configured", Log(folder));
+            });
+        }
+
+        [Fact]
+        public void UninstallGoesOnWhileTheServiceHoldsItsExe()
+        {
+            WithForm(form =>
+            {
+                ClickAnswering(form, "btnInstallSalesReportSync_Click", DialogResult.OK);
+                using (File.OpenRead(Path.Combine(BaseDirectory, "Sales Report", "Syletro Sales Report.exe")))
+                {
+                    var messages = ClickAnswering(form, "btnUninstallSalesReport_Click", DialogResult.OK);
+                    // The copy is passed over; what fails here is starting InstallUtil, which Linux lacks.
+                    Assert.StartsWith("System.ComponentModel.Win32Exception", Assert.Single(messages));
+                }
             });
         }
 
@@ -148,17 +165,15 @@ namespace Syletro.Tests
         }
 
         [Fact]
-        public void ExecSpUpdatestatsRuns()
-        {
-            WithForm(form => Click(form, "btnexecsp_updatestats_Click"));
-        }
-
-        [Fact]
-        public void NukeSyncedLoyaltyClearsBonusesOnlyWhenConfirmedTwice()
+        public void NukeSyncedLoyaltyClearsBonusesOnTheServerGivenOnlyWhenConfirmedTwice()
         {
             Pos("DELETE FROM tCustomer; DELETE FROM tInvoiceStat; INSERT INTO tCustomer VALUES (5, 1), (7, 2); INSERT INTO tInvoiceStat VALUES ('A1');");
             WithForm(form =>
             {
+                Click(form, "btnexecsp_updatestats_Click");
+                Control<TextBox>(form, "tbxServerAddress").Text = "no-such-host";
+                Assert.ThrowsAny<Exception>(() => ClickAnswering(form, "btnNukeSynced_Click", DialogResult.Yes, DialogResult.Yes));
+                Control<TextBox>(form, "tbxServerAddress").Text = "localhost";
                 ClickAnswering(form, "btnNukeSynced_Click", DialogResult.Yes, DialogResult.No);
                 Assert.Equal(2, Pos("SELECT * FROM tCustomer WHERE BonusAmount > 0 AND BonusAdjustment > 0;").Rows.Count);
                 Assert.Equal(1, Pos("SELECT * FROM tInvoiceStat;").Rows.Count);
