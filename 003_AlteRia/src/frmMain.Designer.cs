@@ -21,7 +21,7 @@ namespace AlteRia
             this.tcMain = new System.Windows.Forms.TabControl();
             this.tpLogin = new System.Windows.Forms.TabPage();
             this.btnexecsp_updatestats = new System.Windows.Forms.Button();
-            this.tpRegisterLocatoin = new System.Windows.Forms.TabPage();
+            this.tpRegisterLocation = new System.Windows.Forms.TabPage();
             this.btnCheckLocationRegistration = new System.Windows.Forms.Button();
             this.tbxAPIKey = new System.Windows.Forms.TextBox();
             this.btnRegisterLocation = new System.Windows.Forms.Button();
@@ -96,7 +96,7 @@ namespace AlteRia
             this.btnInstallDDNSService = new System.Windows.Forms.Button();
             this.tpWCSU = new System.Windows.Forms.TabPage();
             this.ssStockUpdater = new System.Windows.Forms.StatusStrip();
-            this.tsslSockUploader = new System.Windows.Forms.ToolStripStatusLabel();
+            this.tsslStockUploader = new System.Windows.Forms.ToolStripStatusLabel();
             this.btnUninstallStockUploaderService = new System.Windows.Forms.Button();
             this.btnOpenLogStockUploader = new System.Windows.Forms.Button();
             this.btnOpenConfigStockUpdater = new System.Windows.Forms.Button();
@@ -128,7 +128,7 @@ namespace AlteRia
             this.cmbServerTypeStockUploader = new System.Windows.Forms.ComboBox();
             this.tcMain.SuspendLayout();
             this.tpLogin.SuspendLayout();
-            this.tpRegisterLocatoin.SuspendLayout();
+            this.tpRegisterLocation.SuspendLayout();
             this.tpGiftCard.SuspendLayout();
             this.ssGiftcard.SuspendLayout();
             this.tpSales.SuspendLayout();
@@ -150,7 +150,7 @@ namespace AlteRia
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.tcMain.Controls.Add(this.tpLogin);
-            this.tcMain.Controls.Add(this.tpRegisterLocatoin);
+            this.tcMain.Controls.Add(this.tpRegisterLocation);
             this.tcMain.Controls.Add(this.tpGiftCard);
             this.tcMain.Controls.Add(this.tpSales);
             this.tcMain.Controls.Add(this.tpLoyalty);
@@ -187,22 +187,22 @@ namespace AlteRia
             this.btnexecsp_updatestats.UseVisualStyleBackColor = true;
             this.btnexecsp_updatestats.Click += new System.EventHandler(this.btnexecsp_updatestats_Click);
             // 
-            // tpRegisterLocatoin
+            // tpRegisterLocation
             // 
-            this.tpRegisterLocatoin.Controls.Add(this.btnCheckLocationRegistration);
-            this.tpRegisterLocatoin.Controls.Add(this.tbxAPIKey);
-            this.tpRegisterLocatoin.Controls.Add(this.btnRegisterLocation);
-            this.tpRegisterLocatoin.Controls.Add(this.tbxLocation);
-            this.tpRegisterLocatoin.Controls.Add(this.label2);
-            this.tpRegisterLocatoin.Controls.Add(this.tbxFranchiseName);
-            this.tpRegisterLocatoin.Controls.Add(this.label1);
-            this.tpRegisterLocatoin.Location = new System.Drawing.Point(4, 22);
-            this.tpRegisterLocatoin.Name = "tpRegisterLocatoin";
-            this.tpRegisterLocatoin.Padding = new System.Windows.Forms.Padding(3);
-            this.tpRegisterLocatoin.Size = new System.Drawing.Size(731, 437);
-            this.tpRegisterLocatoin.TabIndex = 1;
-            this.tpRegisterLocatoin.Text = "Register Location";
-            this.tpRegisterLocatoin.UseVisualStyleBackColor = true;
+            this.tpRegisterLocation.Controls.Add(this.btnCheckLocationRegistration);
+            this.tpRegisterLocation.Controls.Add(this.tbxAPIKey);
+            this.tpRegisterLocation.Controls.Add(this.btnRegisterLocation);
+            this.tpRegisterLocation.Controls.Add(this.tbxLocation);
+            this.tpRegisterLocation.Controls.Add(this.label2);
+            this.tpRegisterLocation.Controls.Add(this.tbxFranchiseName);
+            this.tpRegisterLocation.Controls.Add(this.label1);
+            this.tpRegisterLocation.Location = new System.Drawing.Point(4, 22);
+            this.tpRegisterLocation.Name = "tpRegisterLocation";
+            this.tpRegisterLocation.Padding = new System.Windows.Forms.Padding(3);
+            this.tpRegisterLocation.Size = new System.Drawing.Size(731, 437);
+            this.tpRegisterLocation.TabIndex = 1;
+            this.tpRegisterLocation.Text = "Register Location";
+            this.tpRegisterLocation.UseVisualStyleBackColor = true;
             // 
             // btnCheckLocationRegistration
             // 
@@ -746,7 +746,7 @@ namespace AlteRia
             this.btnInstallInventoryServer.TabIndex = 39;
             this.btnInstallInventoryServer.Text = "Install";
             this.btnInstallInventoryServer.UseVisualStyleBackColor = true;
-            this.btnInstallInventoryServer.Click += new System.EventHandler(this.btnInstallInventoryServerClicked);
+            this.btnInstallInventoryServer.Click += new System.EventHandler(this.btnInstallInventoryServer_Click);
             // 
             // tpBellServer
             // 
@@ -993,18 +993,18 @@ namespace AlteRia
             // ssStockUpdater
             // 
             this.ssStockUpdater.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsslSockUploader});
+            this.tsslStockUploader});
             this.ssStockUpdater.Location = new System.Drawing.Point(0, 415);
             this.ssStockUpdater.Name = "ssStockUpdater";
             this.ssStockUpdater.Size = new System.Drawing.Size(731, 22);
             this.ssStockUpdater.TabIndex = 75;
             this.ssStockUpdater.Text = "statusStrip1";
             // 
-            // tsslSockUploader
+            // tsslStockUploader
             // 
-            this.tsslSockUploader.Name = "tsslSockUploader";
-            this.tsslSockUploader.Size = new System.Drawing.Size(118, 17);
-            this.tsslSockUploader.Text = "toolStripStatusLabel1";
+            this.tsslStockUploader.Name = "tsslStockUploader";
+            this.tsslStockUploader.Size = new System.Drawing.Size(118, 17);
+            this.tsslStockUploader.Text = "toolStripStatusLabel1";
             // 
             // btnUninstallStockUploaderService
             // 
@@ -1294,8 +1294,8 @@ namespace AlteRia
             this.Load += new System.EventHandler(this.frmMain_Load);
             this.tcMain.ResumeLayout(false);
             this.tpLogin.ResumeLayout(false);
-            this.tpRegisterLocatoin.ResumeLayout(false);
-            this.tpRegisterLocatoin.PerformLayout();
+            this.tpRegisterLocation.ResumeLayout(false);
+            this.tpRegisterLocation.PerformLayout();
             this.tpGiftCard.ResumeLayout(false);
             this.tpGiftCard.PerformLayout();
             this.ssGiftcard.ResumeLayout(false);
@@ -1330,7 +1330,7 @@ namespace AlteRia
 
         private System.Windows.Forms.TabControl tcMain;
         private System.Windows.Forms.TabPage tpLogin;
-        private System.Windows.Forms.TabPage tpRegisterLocatoin;
+        private System.Windows.Forms.TabPage tpRegisterLocation;
         private System.Windows.Forms.TextBox tbxLoginPass;
         private System.Windows.Forms.TabPage tpGiftCard;
         private System.Windows.Forms.Label label1;
@@ -1419,7 +1419,7 @@ namespace AlteRia
         private System.Windows.Forms.Button btnInstallBellServer;
         private System.Windows.Forms.TabPage tpWCSU;
         private System.Windows.Forms.StatusStrip ssStockUpdater;
-        private System.Windows.Forms.ToolStripStatusLabel tsslSockUploader;
+        private System.Windows.Forms.ToolStripStatusLabel tsslStockUploader;
         private System.Windows.Forms.Button btnUninstallStockUploaderService;
         private System.Windows.Forms.Button btnOpenLogStockUploader;
         private System.Windows.Forms.Button btnOpenConfigStockUpdater;

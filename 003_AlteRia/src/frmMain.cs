@@ -40,7 +40,7 @@ namespace AlteRia
             tsslDict.Add("Syletro Loyalty Sync", tsslLoyaltySync);
             tsslDict.Add("Syletro Inventory Server", tsslInventoryServer);
             tsslDict.Add("Syletro Bell Server", tsslBellServer);
-            tsslDict.Add("Syletro WC Stock Uploader", tsslSockUploader);
+            tsslDict.Add("Syletro WC Stock Uploader", tsslStockUploader);
 
             tbxLoginPass.Text = "LOGIN_PASSWORD_PLACEHOLDER";
         }
@@ -261,7 +261,7 @@ namespace AlteRia
             installService("Loyalty Sync");
         }
 
-        private void btnInstallInventoryServerClicked(object sender, EventArgs e)
+        private void btnInstallInventoryServer_Click(object sender, EventArgs e)
         {
             installService("Inventory Server");
         }
@@ -440,9 +440,9 @@ namespace AlteRia
             configured.InnerText = "false";
             root.AppendChild(configured);
 
-            using (StreamWriter newTask = new StreamWriter(Path.Combine(serviceInstallLoc, "config.xml"), false))
+            using (StreamWriter configFile = new StreamWriter(Path.Combine(serviceInstallLoc, "config.xml"), false))
             {
-                newTask.WriteLine(newXML.OuterXml);
+                configFile.WriteLine(newXML.OuterXml);
             }
         }
 
@@ -496,9 +496,9 @@ namespace AlteRia
             configured.InnerText = "false";
             root.AppendChild(configured);
 
-            using (StreamWriter newTask = new StreamWriter(Path.Combine(serviceInstallLoc, "config.xml"), false))
+            using (StreamWriter configFile = new StreamWriter(Path.Combine(serviceInstallLoc, "config.xml"), false))
             {
-                newTask.WriteLine(newXML.OuterXml);
+                configFile.WriteLine(newXML.OuterXml);
             }
         }
         
@@ -548,9 +548,9 @@ namespace AlteRia
             configured.InnerText = "false";
             root.AppendChild(configured);
 
-            using (StreamWriter newTask = new StreamWriter(Path.Combine(serviceInstallLoc, "config.xml"), false))
+            using (StreamWriter configFile = new StreamWriter(Path.Combine(serviceInstallLoc, "config.xml"), false))
             {
-                newTask.WriteLine(newXML.OuterXml);
+                configFile.WriteLine(newXML.OuterXml);
             }
         }
 
@@ -610,9 +610,9 @@ namespace AlteRia
             configured.InnerText = "false";
             root.AppendChild(configured);
 
-            using (StreamWriter newTask = new StreamWriter(Path.Combine(serviceInstallLoc, "config.xml"), false))
+            using (StreamWriter configFile = new StreamWriter(Path.Combine(serviceInstallLoc, "config.xml"), false))
             {
-                newTask.WriteLine(newXML.OuterXml);
+                configFile.WriteLine(newXML.OuterXml);
             }
         }
 
@@ -662,9 +662,9 @@ namespace AlteRia
                     configured.InnerText = "false";
                     root.AppendChild(configured);
 
-                    using (StreamWriter newTask = new StreamWriter(Path.Combine(serviceInstallLoc, "config.xml"), false))
+                    using (StreamWriter configFile = new StreamWriter(Path.Combine(serviceInstallLoc, "config.xml"), false))
                     {
-                        newTask.WriteLine(newXML.OuterXml);
+                        configFile.WriteLine(newXML.OuterXml);
                     }
                 }
             }
