@@ -139,7 +139,6 @@ namespace DorleRo
                         if (resp.StatusCode == HttpStatusCode.OK)
                         {
                             responseXmlDoc.Load(respStream);
-                            XmlElement root = responseXmlDoc.DocumentElement;
 
                             reqStream.Close();
                             resp.Close();

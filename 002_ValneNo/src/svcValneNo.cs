@@ -102,7 +102,7 @@ namespace ValneNo
         {
 			HttpListener listener = (HttpListener)result.AsyncState;
 			HttpListenerContext context = listener.EndGetContext(result);
-			switch (context.Request.Url.PathAndQuery.ToString())
+			switch (context.Request.Url.PathAndQuery)
 			{
 				case "/priceChange":
 					processPriceChange(context);

@@ -47,8 +47,7 @@ namespace AlteRia
 
         private void frmMain_Load(object sender, EventArgs e)
         {
-            Form frm = (Form)sender;
-            frm.Text = "AlteRia Tool V" + Properties.Settings.Default.Version.ToString();
+            Text = "AlteRia Tool V" + Properties.Settings.Default.Version;
             
         }
 
