@@ -10,9 +10,10 @@ work=$(mktemp -d)
 HEAD_OFFICE_DATA="$work/headoffice"
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null; wait 2>/dev/null; rm -rf "$work"' EXIT
-Xvfb :97 -screen 0 1280x1024x24 -nolisten tcp >"$work/xvfb.log" 2>&1 & pids+=($!)
-export DISPLAY=:97
-for _ in $(seq 100); do [ -e /tmp/.X11-unix/X97 ] && break; sleep 0.2; done
+Xvfb -displayfd 3 -screen 0 1280x1024x24 -nolisten tcp 3>"$work/display" >"$work/xvfb.log" 2>&1 & pids+=($!)
+for _ in $(seq 100); do [ -s "$work/display" ] && break; sleep 0.2; done
+[ -s "$work/display" ] || { cat "$work/xvfb.log"; echo "0 passed, 1 failed"; exit 1; }
+export DISPLAY=":$(cat "$work/display")"
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll "$work/sqldata" >"$work/sql.log" 2>&1 & pids+=($!)
 dotnet stubs/HeadOffice/bin/Debug/net10.0/HeadOffice.dll 18480 "$HEAD_OFFICE_DATA" SYLETRO "$HEAD_OFFICE_MASTER_PASS" >"$work/headoffice.log" 2>&1 & pids+=($!)
 for log in sql headoffice; do
